@@ -27,9 +27,8 @@ class Program
             if (inputNum1 == "3")
             {
                 Console.Write("입력 : 미네랄 량 수치 ");
-                // Any integer is accepted, including negatives; non-numeric input makes Convert
-                // throw and ends the program.
-                int edit = Convert.ToInt32(Console.ReadLine());
+                // Any integer is accepted, including negatives; non-numeric input goes back to the menu.
+                if (!int.TryParse(Console.ReadLine(), out int edit)) continue;
                 commandCenter.amountMineral = edit;
                 Console.WriteLine("현재 미네랄량 : {0}", commandCenter.amountMineral);
             }
@@ -49,9 +48,9 @@ class Program
                 Console.WriteLine("scv가 미네랄 조각을 가지고 있는가?: {0}", getResource);
                 Console.WriteLine();
                 Console.Write("x 좌표입력: ");
-                toX = Convert.ToInt32(Console.ReadLine());
+                if (!int.TryParse(Console.ReadLine(), out toX)) continue;
                 Console.Write("y 좌표입력: ");
-                toY = Convert.ToInt32(Console.ReadLine());
+                if (!int.TryParse(Console.ReadLine(), out toY)) continue;
 
                 SCV.Move(toX, toY);
 
@@ -70,11 +69,11 @@ class Program
             {
                 Console.WriteLine("현재 미네랄량 : {0}", commandCenter.amountMineral);
                 Console.Write("건설목표좌표 x입력: ");
-                toX = Convert.ToInt32(Console.ReadLine());
+                if (!int.TryParse(Console.ReadLine(), out toX)) continue;
                 Console.Write("건설목표좌표 y입력: ");
-                toY = Convert.ToInt32(Console.ReadLine());
+                if (!int.TryParse(Console.ReadLine(), out toY)) continue;
                 Console.Write("건설 선택 (0병영, 1보급고): ");
-                int inputNum2 = Convert.ToInt32(Console.ReadLine());
+                if (!int.TryParse(Console.ReadLine(), out int inputNum2)) continue;
 
 
                 // Both the command center and mineral cells are blocked for building, checked

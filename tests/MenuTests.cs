@@ -46,6 +46,7 @@ public class MenuTests
         string output = Run("1\n0\n0\n");
         Assert.Contains("scv가 미네랄 조각을 가지고 있는가?: False", output);
         Assert.Contains("0,0로 이동합니다.\n(0,-1)\n(0,0)\n이동을 완료합니다.\n커맨드센터가 있습니다.\n", output);
+        Assert.Equal(3, Count(Run("1\nabc\n1\n0\n\n9\n"), "##입력"));
     }
 
     [Fact]
@@ -83,11 +84,13 @@ public class MenuTests
         Assert.Equal(2, Count(output, "건물을 지을 공간이 없습니다."));
         Assert.Equal(4, Count(output, "현재 미네랄량 : 1000"));
         Assert.Equal(3, Count(output, "생성되었습니다."));
+        Assert.Equal(4, Count(Run("2\nx\n2\n1\n\n2\n1\n1\n1.5\n9\n"), "##입력"));
     }
 
     [Fact]
     public void MineralEditSetsStock()
     {
         Assert.Contains("현재 미네랄량 : 777", Run("3\n777\n"));
+        Assert.EndsWith("##입력 (1: 이동, 2: 건설, 3:미네랄에디트 나머지: 종료##) : ", Run("3\nabc\n"));
     }
 }

@@ -61,8 +61,9 @@ class SCV
 
     public Minerals GatherMineral(Minerals target)
     {
+        // Only a full piece of 8 is taken; at 1500 the last 4 stay and the carried piece is kept.
+        if (target.deposits < 8) return piece;
         Console.WriteLine("미네랄을 채취합니다.");
-        // No lower bound: at 1500 the deposit drops below zero after 188 gathers.
         target.deposits -= 8;
 
         // Assigns the field and returns the same piece, so the caller's assignment stores it

@@ -13,8 +13,7 @@ class Program
     {
         // The command center sits at (0,0); later checks hard-code that point and the mineral
         // point (-5,-4).
-        Building building = new CommandCenter(0, 0);
-        CommandCenter commandCenter = (CommandCenter)building;
+        CommandCenter commandCenter = new CommandCenter(0, 0);
         Minerals minerals = new Minerals(-5, -4, 1500);
         SCV SCV = new SCV(-1, -1);
 

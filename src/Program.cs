@@ -15,7 +15,7 @@ class Program
         // point (-5,-4).
         CommandCenter commandCenter = new CommandCenter(0, 0);
         Minerals minerals = new Minerals(-5, -4, 1500);
-        SCV SCV = new SCV(-1, -1);
+        SCV scv = new SCV(-1, -1);
 
         while (true)
         {
@@ -34,7 +34,7 @@ class Program
 
             else if (inputNum1 == "1")
             {
-                if (SCV.piece != null)
+                if (scv.piece != null)
                 {
                     // Read before moving, so a return to (0,0) only deposits if the piece was
                     // carried when this command began.
@@ -51,17 +51,17 @@ class Program
                 Console.Write("y 좌표입력: ");
                 if (!int.TryParse(Console.ReadLine(), out toY)) continue;
 
-                SCV.Move(toX, toY);
+                scv.Move(toX, toY);
 
                 // Arriving at the mineral point again while carrying replaces the piece; only one
                 // load of 8 is ever held.
                 if (toX == -5 && toY == -4)
                 {// 목표지점에 자원이 있으면 주워온다
-                    SCV.piece = SCV.GatherMineral(minerals);
+                    scv.piece = scv.GatherMineral(minerals);
                 }
                 else if (toX == 0 && toY == 0 && getResource)
                 {//자원을 가지고 커맨드센터로 돌아가서 저장한다
-                    SCV.ReturnResource(commandCenter);
+                    scv.ReturnResource(commandCenter);
                 }
             }
             else if (inputNum1 == "2")
@@ -92,8 +92,8 @@ class Program
                         // Cost is deducted before the walk, so the build always follows once this
                         // branch is taken.
                         commandCenter.amountMineral -= 150;
-                        SCV.Move(toX, toY);
-                        SCV.Build(toX, toY, inputNum2);
+                        scv.Move(toX, toY);
+                        scv.Build(toX, toY, inputNum2);
                     }
                 }
                 else if (inputNum2 == (int)eBuildType.SupplyDepot)
@@ -105,8 +105,8 @@ class Program
                     else
                     {
                         commandCenter.amountMineral -= 100;
-                        SCV.Move(toX, toY);
-                        SCV.Build(toX, toY, inputNum2);
+                        scv.Move(toX, toY);
+                        scv.Build(toX, toY, inputNum2);
                     }
                 }
                 else

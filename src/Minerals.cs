@@ -3,8 +3,8 @@ using System;
 class Minerals
 {
     public int deposits;
-    const int mineralX = -5;
-    const int mineralY = -4;
+    public const int mineralX = -5;
+    public const int mineralY = -4;
 
     /// <summary>
     /// The x and y arguments are only printed, never stored; a gathered piece is built with 8

@@ -11,10 +11,10 @@ class Program
     public static int toY;
     static void Main(string[] args)
     {
-        // The command center sits at (0,0); later checks hard-code that point and the mineral
-        // point (-5,-4).
+        // The command center sits at (0,0), which later checks hard-code; the mineral
+        // point is (Minerals.mineralX, Minerals.mineralY).
         CommandCenter commandCenter = new CommandCenter(0, 0);
-        Minerals minerals = new Minerals(-5, -4, 1500);
+        Minerals minerals = new Minerals(Minerals.mineralX, Minerals.mineralY, 1500);
         SCV scv = new SCV(-1, -1);
 
         while (true)
@@ -55,7 +55,7 @@ class Program
 
                 // Arriving at the mineral point again while carrying replaces the piece; only one
                 // load of 8 is ever held.
-                if (toX == -5 && toY == -4)
+                if (toX == Minerals.mineralX && toY == Minerals.mineralY)
                 {// 목표지점에 자원이 있으면 주워온다
                     scv.piece = scv.GatherMineral(minerals);
                 }
@@ -77,7 +77,7 @@ class Program
 
                 // Both the command center and mineral cells are blocked for building, checked
                 // before cost or type.
-                if (toX == -5 && toY == -4 || toX == 0 && toY == 0)
+                if (toX == Minerals.mineralX && toY == Minerals.mineralY || toX == 0 && toY == 0)
                 {
                     Console.WriteLine("건물을 지을 공간이 없습니다.");
                 }

@@ -46,7 +46,7 @@ class SCV
             Console.WriteLine("이동을 완료합니다.");
 
             // 이동이 끝나면 지점을 체크해서 다음 할 일을 유도함
-            if (this.x == -5 && this.y == -4)
+            if (this.x == Minerals.mineralX && this.y == Minerals.mineralY)
             {
                 {
                     Console.WriteLine("미네랄이 있습니다.");
